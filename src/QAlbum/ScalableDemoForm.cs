@@ -338,7 +338,7 @@ namespace QAlbum
 			try
 			{
 				//konfiguracja
-				xmlR = new XmlTextReader(sciezka_okna + "\\" + plik_cfg_programu);
+				xmlR = new XmlTextReader(System.IO.Path.Combine(sciezka_okna, plik_cfg_programu));
 				// DTD processing is disabled so the settings file cannot pull in external
 				// entities.
 				xmlR.DtdProcessing = DtdProcessing.Prohibit;
@@ -474,7 +474,7 @@ namespace QAlbum
 			try
 			{									
 				string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
-				plik_xml = new XmlTextWriter(sciezka_okna + "\\" + xmlPlik, System.Text.Encoding.UTF8);
+				plik_xml = new XmlTextWriter(System.IO.Path.Combine(sciezka_okna, xmlPlik), System.Text.Encoding.UTF8);
 				plik_xml.Formatting = Formatting.Indented;
 
 				plik_xml.WriteStartDocument(true); //xml file
@@ -512,7 +512,7 @@ namespace QAlbum
 				
 				// The temp edit file is removed on exit; File.Delete does nothing when the file is
 				// already gone.
-				File.Delete(sciezka_okna + "\\" + temp_pic_name);
+				File.Delete(System.IO.Path.Combine(sciezka_okna, temp_pic_name));
 			}
 			catch(Exception ret)
 			{
@@ -533,7 +533,7 @@ namespace QAlbum
 			
 			try
 			{				
-				string sciezka_pliku = sciezka_okna + "\\" + xmlPlik;
+				string sciezka_pliku = System.IO.Path.Combine(sciezka_okna, xmlPlik);
 				xmlR = new XmlTextReader(sciezka_pliku);
 				xmlR.DtdProcessing = DtdProcessing.Prohibit;
 
@@ -687,7 +687,7 @@ namespace QAlbum
 			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
 			// Every edit is written to one fixed file beside the executable and then read back for
 			// display; both steps must stay in this order or the screen shows the previous edit.
-			this.pictureBox_temp.Image.Save(sciezka_okna + "\\" + this.temp_pic_name);
+			this.pictureBox_temp.Image.Save(System.IO.Path.Combine(sciezka_okna, this.temp_pic_name));
 		}
 
 		private void wczytaj_temp()
@@ -695,7 +695,7 @@ namespace QAlbum
 			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
 			// Image.FromFile keeps the file open while the image lives, which is why every caller
 			// first sets Picture to null before zapisz_temp overwrites the same file.
-			this.scalablePictureBox.Picture = System.Drawing.Image.FromFile(sciezka_okna + "\\" + this.temp_pic_name);
+			this.scalablePictureBox.Picture = System.Drawing.Image.FromFile(System.IO.Path.Combine(sciezka_okna, this.temp_pic_name));
 		}
 
 		private void obróćWPrawo90ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1204,7 +1204,7 @@ namespace QAlbum
 		{
 			// The dialog suggests the current file name in the folder of the last opened file.
 			saveFileDialog.FileName = plik_otwarty;
-			saveFileDialog.InitialDirectory = System.IO.Path.GetFullPath(plik_otwarty_ostatnio);
+			saveFileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(plik_otwarty_ostatnio);
 
 			if(saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -1358,24 +1358,24 @@ namespace QAlbum
 
 		private void button_pokaz_Click(object sender, EventArgs e)
 		{
-				// Maximize stores the window state that pokaz_zakoncz later restores through
-				// formState.Restore.
-				formState.Maximize(this);
-
-				// The cursor position is stored when the show starts; the cursor is hidden for the
-				// slideshow and shown again in pokaz_zakoncz.
-				x_kursor = Cursor.Position.X;
-				y_kursor = Cursor.Position.Y;
-
-				this.label_pokaz_esc.Visible = true;
-				System.Drawing.Point punktik_1 = new System.Drawing.Point(3, 3);
-				this.label_pokaz_esc.Location = punktik_1;
-				
-				
 				// Ignored when no picture is open, since the button is enabled only after a
 				// successful load.
 				if(this.button_pokaz.Enabled == true)
 				{					
+					// Maximize stores the window state that pokaz_zakoncz later restores through
+					// formState.Restore.
+					formState.Maximize(this);
+
+					// The cursor position is stored when the show starts; the cursor is hidden for the
+					// slideshow and shown again in pokaz_zakoncz.
+					x_kursor = Cursor.Position.X;
+					y_kursor = Cursor.Position.Y;
+
+					this.label_pokaz_esc.Visible = true;
+					System.Drawing.Point punktik_1 = new System.Drawing.Point(3, 3);
+					this.label_pokaz_esc.Location = punktik_1;
+				
+				
 					this.toolStrip1.Visible = false;
 					this.menuStrip1.Visible = false;
 										
@@ -1422,7 +1422,7 @@ namespace QAlbum
 			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());			
 			// Deleting the temp file here is possible only because both picture boxes have
 			// released their images just above.
-			File.Delete(sciezka_okna + "\\" + this.temp_pic_name);
+			File.Delete(System.IO.Path.Combine(sciezka_okna, this.temp_pic_name));
 			this.czysc_statusy();
 			// Disabling the edit options stops handlers from running against the now null
 			// pictureBox_temp.Image.
@@ -2351,7 +2351,7 @@ namespace QAlbum
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
 			this.Name = "ScalableDemoForm";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "fotka";
 			this.Load += new System.EventHandler(this.ScalableDemoForm_Load);
 			this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ScalableDemoForm_MouseClick);

@@ -34,26 +34,24 @@ namespace Org.Alrarex.WinForms
         public Bitmap Transformacja(int prog, trans RodzTransformacji)
         {
             // The loops step 3 bytes per pixel, so any other format is first redrawn into a 24-bit
-            // bitmap. Both fields then refer to the converted picture.
-            if (obrazekKopia.PixelFormat != PixelFormat.Format8bppIndexed &&
-                obrazekKopia.PixelFormat != PixelFormat.Format24bppRgb)
+            // bitmap. obrazek then refers to the converted picture; obrazekKopia keeps the original.
+            if (obrazek.PixelFormat != PixelFormat.Format24bppRgb)
             {
                 Bitmap convBmp = new Bitmap(
-                    obrazekKopia.Width,
-                    obrazekKopia.Height,
+                    obrazek.Width,
+                    obrazek.Height,
                     PixelFormat.Format24bppRgb);
 
                 Graphics gr = Graphics.FromImage(convBmp);
-                gr.DrawImage(obrazekKopia, 0, 0, obrazekKopia.Width, obrazekKopia.Height);
+                gr.DrawImage(obrazek, 0, 0, obrazek.Width, obrazek.Height);
                 gr.Dispose();
 
-                obrazekKopia = convBmp;
                 obrazek = convBmp;
             }
 
             Bitmap img = new Bitmap(
-                obrazekKopia.Width,
-                obrazekKopia.Height,
+                obrazek.Width,
+                obrazek.Height,
                 PixelFormat.Format24bppRgb);
 
             PixelFormat pf = (obrazek.PixelFormat == PixelFormat.Format8bppIndexed) ?
@@ -118,12 +116,12 @@ namespace Org.Alrarex.WinForms
                         break;
                     case trans.KSZAROSCI:
                         
-                        for (int k = 0; k < obrazekKopia.Height; ++k)
+                        for (int k = 0; k < obrazek.Height; ++k)
                         {
                             // Plain mean of the three channels with no weighting, e.g. (30,60,90)
                             // gives 60. The sum is at most 765, so it fits an int and the mean
                             // fits a byte.
-                            for (int u = 0; u < obrazekKopia.Width; ++u)
+                            for (int u = 0; u < obrazek.Width; ++u)
                             {
                                 // zapis zgodnie z elementem tablicy byte
                                 *dst = *(dst + 1) = *(dst + 2) = (byte)((*(src) + *(src + 1) + *(src + 2)) / 3);
@@ -139,10 +137,10 @@ namespace Org.Alrarex.WinForms
                         break;
                     case trans.NEGATYW:
                         
-                        for (int i = 0; i < obrazekKopia.Height; ++i)
+                        for (int i = 0; i < obrazek.Height; ++i)
                         {
                             // Each channel becomes 255 minus its value, e.g. 200 becomes 55.
-                            for (int j = 0; j < obrazekKopia.Width; ++j)                                                                
+                            for (int j = 0; j < obrazek.Width; ++j)                                                                
                             {
                                 // zapis zgodnie z elementem tablicy byte
                                 *(dst) = (byte)(255 - *(src));
@@ -161,9 +159,9 @@ namespace Org.Alrarex.WinForms
 
                     case trans.BINARYZACJA:
                         
-                        for (int k = 0; k < obrazekKopia.Height; ++k)
+                        for (int k = 0; k < obrazek.Height; ++k)
                         {
-                            for (int l = 0; l < obrazekKopia.Width; ++l)
+                            for (int l = 0; l < obrazek.Width; ++l)
                             {
                                 //Computing average
                                if(((*(src)+ *(src + 1) + *(src + 2)) / 3) < prog)

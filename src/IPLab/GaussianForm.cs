@@ -1,0 +1,31 @@
+using System.Drawing;
+using System.Windows.Forms;
+using AForge.Imaging.Filters;
+
+namespace IPLab
+{
+	/// <summary>
+	/// Rozmycie Gaussa.
+	/// </summary>
+	public class GaussianForm : FilterForm
+	{
+		private NumericUpDown numericValue;
+
+		public GaussianForm()
+		{
+			this.Text = "Rozmycie Gaussa";
+			this.numericValue = this.AddValue("Sigma:", 0.5m, 5, 1.4m, 1);
+		}
+
+		public Bitmap Image
+		{
+			get { return this.PreviewImage; }
+			set { this.PreviewImage = value; }
+		}
+
+		public override IFilter Filter
+		{
+			get { return new GaussianBlur((double)this.numericValue.Value); }
+		}
+	}
+}
