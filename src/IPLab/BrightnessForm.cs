@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using AForge.Imaging.Filters;
 
@@ -15,12 +14,6 @@ namespace IPLab
 		{
 			this.Text = "Jasność";
 			this.numericValue = this.AddValue("Jasność:", -255, 255, 0, 0);
-		}
-
-		public Bitmap Image
-		{
-			get { return this.PreviewImage; }
-			set { this.PreviewImage = value; }
 		}
 
 		public override IFilter Filter

@@ -32,12 +32,6 @@ namespace IPLab
 			this.AddRow("Niebieski:", this.numericBlueMin, this.numericBlueMax);
 		}
 
-		public Bitmap Image
-		{
-			get { return this.PreviewImage; }
-			set { this.PreviewImage = value; }
-		}
-
 		public override IFilter Filter
 		{
 			get

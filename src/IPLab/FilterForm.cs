@@ -61,7 +61,7 @@ namespace IPLab
 		/// <summary>
 		/// Obraz, którego pomniejszona kopia służy do podglądu; null - bez podglądu.
 		/// </summary>
-		protected Bitmap PreviewImage
+		public Bitmap Image
 		{
 			get { return this.image; }
 			set

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using AForge.Imaging.Filters;
 
@@ -15,12 +14,6 @@ namespace IPLab
 		{
 			this.Text = "Wyostrzanie";
 			this.numericValue = this.AddValue("Sigma:", 0.5m, 5, 1.4m, 1);
-		}
-
-		public Bitmap Image
-		{
-			get { return this.PreviewImage; }
-			set { this.PreviewImage = value; }
 		}
 
 		public override IFilter Filter
