@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Linq;
 using Xunit;
 using static QAlbum.Tests.Fotka;
