@@ -205,6 +205,17 @@ namespace QAlbum.Tests
 			return s;
 		}
 
+		/// <summary>What the control shows on the screen.</summary>
+		public static Bitmap OnScreen(Control c)
+		{
+			c.Refresh();
+			Application.DoEvents();
+			Bitmap b = new Bitmap(c.ClientSize.Width, c.ClientSize.Height);
+			using(Graphics g = Graphics.FromImage(b))
+				g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.ClientSize);
+			return b;
+		}
+
 		/// <summary>Every pixel of the picture.</summary>
 		public static IEnumerable<Color> Pixels(Bitmap b)
 		{

@@ -20,6 +20,7 @@ namespace QAlbum.Tests
 				Open(form, small);
 				Assert.Equal(new Size(40, 30), picture.Size);
 				Assert.Equal((area.ClientSize.Width - 40) / 2, picture.Left);
+				Assert.True(Is(OnScreen(picture).GetPixel(20, 15), 0, 128, 0));
 
 				Open(form, large);
 				Assert.True(picture.Width <= area.ClientSize.Width && picture.Height <= area.ClientSize.Height);
@@ -39,8 +40,8 @@ namespace QAlbum.Tests
 		public void Slideshow_is_full_screen_advances_on_each_tick_and_Esc_gives_the_window_back()
 		{
 			string dir = NewFolder();
-			string a = Picture(dir, "a.png", 4, 3, Color.Red);
-			Picture(dir, "b.png", 4, 3, Color.Blue);
+			string a = Picture(dir, "a.png", 40, 30, Color.Red);
+			Picture(dir, "b.png", 40, 30, Color.Blue);
 			using(ScalableDemoForm form = NewForm())
 			{
 				Open(form, a);
@@ -57,6 +58,12 @@ namespace QAlbum.Tests
 
 				Key(form, Keys.Escape);
 				Assert.Equal(window, form.Bounds);
+				ScalablePictureBox area = Get<ScalablePictureBox>(form, "scalablePictureBox");
+				Bitmap shown = OnScreen(area);
+				int top = (area.ClientSize.Height - 30) / 2;
+				Assert.True(Is(shown.GetPixel(area.ClientSize.Width / 2, top + 1), 0, 0, 255));
+				Assert.False(Is(shown.GetPixel(area.ClientSize.Width / 2, top - 2), 0, 0, 255));
+				Assert.False(area.VerticalScroll.Visible);
 				Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
 				Assert.True(Get<MenuStrip>(form, "menuStrip1").Visible);
 				Assert.False(Get<Timer>(form, "licznik").Enabled);

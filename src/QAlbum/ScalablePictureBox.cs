@@ -119,6 +119,8 @@ namespace QAlbum
 			{
 				this.SetStyle(ControlStyles.Selectable, true);
 				this.TabStop = true;
+				// libgdiplus draws nothing of a 24-bit picture at its own size into the back buffer.
+				this.DoubleBuffered = false;
 			}
 
 			protected override bool IsInputKey(Keys keyData)
