@@ -87,7 +87,7 @@ namespace QAlbum.Tests
 		}
 
 		[Fact]
-		public void Minimized_it_waits_in_the_tray_and_a_click_there_restores_it()
+		public void Minimized_it_waits_in_the_tray_a_click_there_restores_it_and_closing_takes_the_icon_down()
 		{
 			using(ScalableDemoForm form = NewForm())
 			{
@@ -108,6 +108,10 @@ namespace QAlbum.Tests
 					Call(form, "notifyIcon_MouseClick", tray, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 					Pump(() => form.WindowState == FormWindowState.Normal);
 					Assert.Equal(FormWindowState.Normal, form.WindowState);
+
+					// Closing takes down the tray icon shown always.
+					Click(form, "zamknijToolStripMenuItem");
+					Assert.False(tray.Visible);
 				}
 				finally
 				{

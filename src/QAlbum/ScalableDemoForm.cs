@@ -458,6 +458,8 @@ namespace QAlbum
 			// The picture is released first so the temp file it may hold open can be deleted
 			// below.
 			this.scalablePictureBox.Picture = null;
+			// The tray icon is taken down with the window, not by its finalizer at exit.
+			this.notifyIcon.Visible = false;
 
 			//powiekszeniu w pokaz slajdow
 			if(this.WindowState == FormWindowState.Minimized)
