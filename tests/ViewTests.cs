@@ -40,13 +40,17 @@ namespace QAlbum.Tests
 		public void Slideshow_is_full_screen_advances_on_each_tick_and_Esc_gives_the_window_back()
 		{
 			string dir = NewFolder();
-			string a = Picture(dir, "a.png", 40, 30, Color.Red);
-			Picture(dir, "b.png", 40, 30, Color.Blue);
+			string a = Picture(dir, "a.png", 200, 150, Color.Red);
+			Picture(dir, "b.png", 200, 150, Color.Blue);
 			using(ScalableDemoForm form = NewForm())
 			{
+				// At full screen the picture reaches below the area of this window.
+				form.Bounds = new Rectangle(0, 0, 500, 350);
 				Open(form, a);
 				Rectangle window = form.Bounds;
 				Key(form, Keys.F11);
+				// A click on the picture selects it.
+				Get<ScalablePictureBox>(form, "scalablePictureBox").PictureBox.Select();
 				Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
 				Assert.Equal(Screen.FromControl(form).Bounds, form.Bounds);
 				Assert.False(Get<MenuStrip>(form, "menuStrip1").Visible);
@@ -60,7 +64,7 @@ namespace QAlbum.Tests
 				Assert.Equal(window, form.Bounds);
 				ScalablePictureBox area = Get<ScalablePictureBox>(form, "scalablePictureBox");
 				Bitmap shown = OnScreen(area);
-				int top = (area.ClientSize.Height - 30) / 2;
+				int top = (area.ClientSize.Height - 150) / 2;
 				Assert.True(Is(shown.GetPixel(area.ClientSize.Width / 2, top + 1), 0, 0, 255));
 				Assert.False(Is(shown.GetPixel(area.ClientSize.Width / 2, top - 2), 0, 0, 255));
 				Assert.False(area.VerticalScroll.Visible);

@@ -54,8 +54,9 @@ namespace QAlbum
 
 		protected override void OnResize(EventArgs e)
 		{
-			base.OnResize(e);
+			// Placed first: the base layout would scroll the focused picture into view at its old place.
 			this.ulozObraz();
+			base.OnResize(e);
 		}
 
 		private void pictureBox_KeyDown(object sender, KeyEventArgs e)
