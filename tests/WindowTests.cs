@@ -24,6 +24,15 @@ namespace QAlbum.Tests
 				Assert.Equal(new Rectangle(100, 100, 920, 520), form.Bounds);
 				Assert.False(Get<ToolStripMenuItem>(form, "negatywToolStripMenuItem").Enabled);
 			}
+
+			// Without the program's settings file the error is shown and the show keeps its 3 s.
+			File.Delete(Path.Combine(ExeDir, "cfg_program.xml"));
+			boxes = Modal(() => form = ShowForm());
+			using(form)
+			{
+				Assert.Equal("Błąd ładowania pliku konfiguracyjnego.", Message(Assert.Single(boxes)));
+				Assert.Equal(3000, Get<System.Windows.Forms.Timer>(form, "licznik").Interval);
+			}
 		}
 
 		[Fact]
@@ -43,6 +52,22 @@ namespace QAlbum.Tests
 				Click(next, "pliksciezkaToolStripMenuItem");
 				Assert.Equal("a.png - fotka", next.Text);
 				Assert.True(Is(Shown(next).GetPixel(0, 0), 255, 0, 0));
+			}
+
+			// Where the window's place cannot be written, exit says so and still closes.
+			string cfg = Path.Combine(ExeDir, "cfg_okno.xml");
+			form = NewForm();
+			File.Delete(cfg);
+			Directory.CreateDirectory(cfg);
+			try
+			{
+				var boxes = Modal(() => Click(form, "wyjścieToolStripMenuItem"));
+				Assert.StartsWith("uwaga błąd!", Message(Assert.Single(boxes)));
+				Assert.True(form.IsDisposed);
+			}
+			finally
+			{
+				Directory.Delete(cfg);
 			}
 		}
 

@@ -82,7 +82,7 @@ namespace QAlbum
 		private System.Windows.Forms.ToolStripMenuItem wczytajOryginałZdjęciaToolStripMenuItem;
 		private System.Windows.Forms.Timer timer_suwak_efekt;
 		
-		private int slajd_czas;
+		private int slajd_czas = 3;
 		private bool slajd_powtarzaj;
 		private bool sys_tray_ikona;
 		private bool mini_taskbar;
@@ -396,8 +396,8 @@ namespace QAlbum
 				this.notifyIcon.Visible = true;
 			}
 
-			// slajd_czas is in seconds and the Timer takes milliseconds, e.g. 5 s gives 5000 ms; a
-			// value of 0 from the settings file would be rejected by Timer.Interval.
+			// slajd_czas is in seconds and the Timer takes milliseconds, e.g. 5 s gives 5000 ms;
+			// without a readable settings file it keeps the shipped 3 s.
 			licznik.Interval = slajd_czas * 1000;
 		}
 
@@ -522,8 +522,11 @@ namespace QAlbum
 			}
 			finally
 			{
-				// If the writer was never created, plik_xml is null here and Close throws.
-				plik_xml.Close();
+				// If the writer was never created, plik_xml is null here and there is nothing to close.
+				if(plik_xml != null)
+				{
+					plik_xml.Close();
+				}
 			}
 		}
 
@@ -631,7 +634,9 @@ namespace QAlbum
 				// image before the new one is loaded.
 				this.scalablePictureBox.Picture = null;
 				//pictureBox_temp
-				this.pictureBox_temp.Image = System.Drawing.Image.FromFile(odczyt_plik); //do edycji.				
+				// Read from a copy in memory, so the edit copy does not hold the file open and
+				// Save as can write over it.
+				this.pictureBox_temp.Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(odczyt_plik))); //do edycji.				
 				// The picture box gets its own Image.FromFile instance, separate from
 				// pictureBox_temp, so the shown copy and the edited copy are never the same
 				// object; edits reach the screen only through the temp file.
@@ -651,6 +656,7 @@ namespace QAlbum
 				string wys = Convert.ToString(wysokoscZdj);
 				string szer = Convert.ToString(szerokoscZdj);
 				string roz = Convert.ToString(rozdzTmp);
+				zdjecie.Dispose();
 								
 				//status
 				this.status_2.Text = szer + " x " + wys + " px";
@@ -1123,19 +1129,28 @@ namespace QAlbum
 		}
 		private void ądźToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// Passes the red channel index to ExtractChannel; the G and B handlers below do the
-			// same for their channels.
-			ApplyFilter( new ExtractChannel( (short) RGB.R ) );
+			// Clears red to 0 and keeps green and blue over their full range; the G and B handlers
+			// below do the same for their channels.
+			ApplyFilter( new ChannelFiltering(
+				new AForge.IntRange( 0, 0 ),
+				new AForge.IntRange( 0, 255 ),
+				new AForge.IntRange( 0, 255 ) ) );
 		}
 
 		private void usuńKanałGToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ApplyFilter( new ExtractChannel( (short) RGB.G ) );
+			ApplyFilter( new ChannelFiltering(
+				new AForge.IntRange( 0, 255 ),
+				new AForge.IntRange( 0, 0 ),
+				new AForge.IntRange( 0, 255 ) ) );
 		}
 
 		private void usuńKanałBToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ApplyFilter( new ExtractChannel( (short) RGB.B ) );
+			ApplyFilter( new ChannelFiltering(
+				new AForge.IntRange( 0, 255 ),
+				new AForge.IntRange( 0, 255 ),
+				new AForge.IntRange( 0, 0 ) ) );
 		}
 
 		private void redToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1584,7 +1599,7 @@ namespace QAlbum
 			// openFileDialog
 			// 
 			this.openFileDialog.Filter = "pliki graficzne (*.jpg, *.jpeg, *.png, *.gif, *.bmp, *.tif, *.tiff)|*.jpg;*.jpeg;*" +
-				".png;*.gif;*.bmp|wszystkie pliki (*.*)|*.*";
+				".png;*.gif;*.bmp;*.tif;*.tiff|wszystkie pliki (*.*)|*.*";
 			// 
 			// statusStrip1
 			// 

@@ -25,14 +25,6 @@ namespace AForge
 
 namespace AForge.Imaging
 {
-	// Channel indexes in the byte order of a 24-bit Bitmap.
-	public static class RGB
-	{
-		public const short R = 2;
-		public const short G = 1;
-		public const short B = 0;
-	}
-
 	public static class Image
 	{
 		// Replaces a picture that is not 24-bit RGB by a redrawn 24-bit RGB copy.
