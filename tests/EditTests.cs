@@ -49,7 +49,7 @@ namespace QAlbum.Tests
 				Tuple.Create("redToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 200, 0, 0)))),
 				Tuple.Create("greenToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 0, 100, 0)))),
 				Tuple.Create("blueToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 0, 0, 50)))),
-				Tuple.Create("ądźToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 0, 100, 50)))),
+				Tuple.Create("usuńKanałRToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 0, 100, 50)))),
 				Tuple.Create("usuńKanałGToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 200, 0, 50)))),
 				Tuple.Create("usuńKanałBToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 200, 100, 0)))),
 				Tuple.Create("skalaSzarościToolStripMenuItem", kolor, (Func<Bitmap, bool>)(b => Pixels(b).All(c => Is(c, 116, 116, 116)))),

@@ -62,7 +62,7 @@ namespace QAlbum
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
 		private System.Windows.Forms.ToolStripMenuItem ostatnioOtwartyPlikToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem pliksciezkaToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem edycjaaToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem edycjaToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem ustawieniaToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
 		private System.Windows.Forms.ToolStripMenuItem obróćWPrawo90ToolStripMenuItem;
@@ -129,7 +129,7 @@ namespace QAlbum
 		private ToolStripMenuItem greenToolStripMenuItem;
 		private ToolStripMenuItem blueToolStripMenuItem;
 		private ToolStripSeparator toolStripSeparator14;
-		private ToolStripMenuItem ądźToolStripMenuItem;
+		private ToolStripMenuItem usuńKanałRToolStripMenuItem;
 		private ToolStripMenuItem usuńKanałGToolStripMenuItem;
 		private ToolStripMenuItem usuńKanałBToolStripMenuItem;
 		private ToolStripSeparator toolStripSeparator15;
@@ -1127,7 +1127,7 @@ namespace QAlbum
 			if ( form.ShowDialog( ) == DialogResult.OK )
 				ApplyFilter( form.Filter );
 		}
-		private void ądźToolStripMenuItem_Click(object sender, EventArgs e)
+		private void usuńKanałRToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Clears red to 0 and keeps green and blue over their full range; the G and B handlers
 			// below do the same for their channels.
@@ -1508,7 +1508,7 @@ namespace QAlbum
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 			this.ostatnioOtwartyPlikToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.pliksciezkaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.edycjaaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.edycjaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ustawieniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.wczytajOryginałZdjęciaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
@@ -1526,7 +1526,7 @@ namespace QAlbum
 			this.greenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.blueToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
-			this.ądźToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.usuńKanałRToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.usuńKanałGToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.usuńKanałBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
@@ -1782,9 +1782,9 @@ namespace QAlbum
 			this.pliksciezkaToolStripMenuItem.Text = "plik_sciezka";
 			this.pliksciezkaToolStripMenuItem.Click += new System.EventHandler(this.pliksciezkaToolStripMenuItem_Click);
 			// 
-			// edycjaaToolStripMenuItem
+			// edycjaToolStripMenuItem
 			// 
-			this.edycjaaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.edycjaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ustawieniaToolStripMenuItem,
             this.wczytajOryginałZdjęciaToolStripMenuItem,
             this.toolStripSeparator5,
@@ -1813,9 +1813,9 @@ namespace QAlbum
             this.wykrywaczeKrawędziToolStripMenuItem,
             this.toolStripSeparator15,
             this.inneToolStripMenuItem});
-			this.edycjaaToolStripMenuItem.Name = "edycjaaToolStripMenuItem";
-			this.edycjaaToolStripMenuItem.Size = new System.Drawing.Size(85, 20);
-			this.edycjaaToolStripMenuItem.Text = "&Edycja / Filtry";
+			this.edycjaToolStripMenuItem.Name = "edycjaToolStripMenuItem";
+			this.edycjaToolStripMenuItem.Size = new System.Drawing.Size(85, 20);
+			this.edycjaToolStripMenuItem.Text = "&Edycja / Filtry";
 			// 
 			// ustawieniaToolStripMenuItem
 			// 
@@ -1894,7 +1894,7 @@ namespace QAlbum
             this.greenToolStripMenuItem,
             this.blueToolStripMenuItem,
             this.toolStripSeparator14,
-            this.ądźToolStripMenuItem,
+            this.usuńKanałRToolStripMenuItem,
             this.usuńKanałGToolStripMenuItem,
             this.usuńKanałBToolStripMenuItem});
 			this.kanałyToolStripMenuItem.Name = "kanałyToolStripMenuItem";
@@ -1939,12 +1939,12 @@ namespace QAlbum
 			this.toolStripSeparator14.Name = "toolStripSeparator14";
 			this.toolStripSeparator14.Size = new System.Drawing.Size(177, 6);
 			// 
-			// ądźToolStripMenuItem
+			// usuńKanałRToolStripMenuItem
 			// 
-			this.ądźToolStripMenuItem.Name = "ądźToolStripMenuItem";
-			this.ądźToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-			this.ądźToolStripMenuItem.Text = "Usuń kanał R";
-			this.ądźToolStripMenuItem.Click += new System.EventHandler(this.ądźToolStripMenuItem_Click);
+			this.usuńKanałRToolStripMenuItem.Name = "usuńKanałRToolStripMenuItem";
+			this.usuńKanałRToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+			this.usuńKanałRToolStripMenuItem.Text = "Usuń kanał R";
+			this.usuńKanałRToolStripMenuItem.Click += new System.EventHandler(this.usuńKanałRToolStripMenuItem_Click);
 			// 
 			// usuńKanałGToolStripMenuItem
 			// 
@@ -2222,7 +2222,7 @@ namespace QAlbum
 			// 
 			this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.plikToolStripMenuItem,
-            this.edycjaaToolStripMenuItem,
+            this.edycjaToolStripMenuItem,
             this.infoToolStripMenuItem});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip1.Name = "menuStrip1";
