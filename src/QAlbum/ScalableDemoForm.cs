@@ -155,7 +155,7 @@ namespace QAlbum
 		{
 			// The picture box gets focus at start so keyboard scrolling and zooming reach it
 			// first.
-			this.ActiveControl = (Control)this.scalablePictureBox.PictureBox;
+			this.ActiveControl = this.scalablePictureBox.PictureBox;
 		
 			loadPictureButton.Visible = false;
 			loadPictureButton.Enabled = false;
@@ -317,7 +317,6 @@ namespace QAlbum
 					}
 					juz1 ++;
 				}
-				juz1 = 0;				
 			}
 			catch(Exception expp2)
 			{
@@ -330,7 +329,7 @@ namespace QAlbum
 
 		private void wczytaj_XML_OPCJE()
 		{
-			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
+			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
 			string plik_cfg_programu = "cfg_program.xml";
 			XmlTextReader xmlR = null;
@@ -370,9 +369,8 @@ namespace QAlbum
 				//koniec elementu konfiguracja
 				xmlR.ReadEndElement();
 			}
-			catch(Exception ret)
+			catch(Exception)
 			{
-				string blad = ret.Message;
 				MessageBox.Show("Błąd ładowania pliku konfiguracyjnego.");
 			}
 			finally
@@ -475,7 +473,7 @@ namespace QAlbum
 
 			try
 			{									
-				string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
+				string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 				plik_xml = new XmlTextWriter(System.IO.Path.Combine(sciezka_okna, xmlPlik), System.Text.Encoding.UTF8);
 				plik_xml.Formatting = Formatting.Indented;
 
@@ -532,7 +530,7 @@ namespace QAlbum
 
 		private void ScalableDemoForm_Load(object sender, EventArgs e)
 		{				
-			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
+			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
 			XmlTextReader xmlR = null;
 			
@@ -610,12 +608,9 @@ namespace QAlbum
             foreach (string fname in filenames)
             {
                 string temp = System.IO.Path.GetFullPath(fname);
-				string temp2 = System.IO.Path.GetFileName(fname);				
 				// A folder passes this check as well, and zaladuj_obraz then reports it as a file
 				// that cannot be opened.
-				bool czyTN1 = Directory.Exists(fname); //true - folder     
-				bool czyTN2 = File.Exists(fname); //true - plik
-				if(czyTN1 || czyTN2)
+				if(Directory.Exists(fname) || File.Exists(fname))
 				{
 					zaladuj_obraz(temp);
 				}
@@ -626,8 +621,6 @@ namespace QAlbum
 			string odczyt_plik = sciezka;
 			
 			string odczyt_plik_nazwa_sam = System.IO.Path.GetFileName(odczyt_plik);
-			string plik_tmp_00 = System.IO.Path.GetExtension(odczyt_plik);
-			string plik_tmp_01 = System.IO.Path.GetFileNameWithoutExtension(odczyt_plik);
 			try
 			{
 				// The displayed picture is cleared first so the box no longer shows the previous
@@ -641,7 +634,7 @@ namespace QAlbum
 				// pictureBox_temp, so the shown copy and the edited copy are never the same
 				// object; edits reach the screen only through the temp file.
 				this.scalablePictureBox.Picture = System.Drawing.Image.FromFile(odczyt_plik);
-				this.ActiveControl = (Control)scalablePictureBox.PictureBox;
+				this.ActiveControl = scalablePictureBox.PictureBox;
 
 				this.Text = odczyt_plik_nazwa_sam + " - fotka";
 				this.notifyIcon.Text = this.Text;
@@ -651,11 +644,9 @@ namespace QAlbum
 				System.Drawing.Image zdjecie = System.Drawing.Image.FromFile(odczyt_plik);
 				double wysokoscZdj = zdjecie.Height;
 				double szerokoscZdj = zdjecie.Width;
-				double rozdzTmp = zdjecie.HorizontalResolution;
 				string formatTmp = Convert.ToString(zdjecie.PixelFormat);
 				string wys = Convert.ToString(wysokoscZdj);
 				string szer = Convert.ToString(szerokoscZdj);
-				string roz = Convert.ToString(rozdzTmp);
 				zdjecie.Dispose();
 								
 				//status
@@ -680,9 +671,8 @@ namespace QAlbum
 				// before.
 				tI = new TransformImage((Bitmap)pictureBox_temp.Image);
 			}
-			catch(Exception ret)
+			catch(Exception)
 			{
-				string opis = ret.Message;
 				MessageBox.Show("Błąd otwierania pliku.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -692,7 +682,7 @@ namespace QAlbum
 		/// </summary>
 		private void zapisz_temp()
 		{
-			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
+			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 			// Every edit is written to one fixed file beside the executable and then read back for
 			// display; both steps must stay in this order or the screen shows the previous edit.
 			this.pictureBox_temp.Image.Save(System.IO.Path.Combine(sciezka_okna, this.temp_pic_name));
@@ -700,7 +690,7 @@ namespace QAlbum
 
 		private void wczytaj_temp()
 		{
-			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());
+			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 			// Image.FromFile keeps the file open while the image lives, which is why every caller
 			// first sets Picture to null before zapisz_temp overwrites the same file.
 			this.scalablePictureBox.Picture = System.Drawing.Image.FromFile(System.IO.Path.Combine(sciezka_okna, this.temp_pic_name));
@@ -1328,7 +1318,6 @@ namespace QAlbum
 				}
 				juz1 ++;
 			}
-			juz1 = 0;
 			
 			this.zaladuj_obraz(wynik);
 		}
@@ -1357,7 +1346,6 @@ namespace QAlbum
 				}
 				juz1 ++;
 			}
-			juz1 = 0;
 
 			// With repeat off, a running slideshow ends on reaching the last file instead of
 			// wrapping; the timer is stopped first so no tick fires while the message box is open.
@@ -1389,8 +1377,7 @@ namespace QAlbum
 					y_kursor = Cursor.Position.Y;
 
 					this.label_pokaz_esc.Visible = true;
-					System.Drawing.Point punktik_1 = new System.Drawing.Point(3, 3);
-					this.label_pokaz_esc.Location = punktik_1;
+					this.label_pokaz_esc.Location = new System.Drawing.Point(3, 3);
 				
 				
 					this.toolStrip1.Visible = false;
@@ -1436,7 +1423,7 @@ namespace QAlbum
 		{
 			this.scalablePictureBox.Picture = null;
 			this.pictureBox_temp.Image = null;
-			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString());			
+			string sciezka_okna = System.IO.Path.GetDirectoryName(Application.ExecutablePath);			
 			// Deleting the temp file here is possible only because both picture boxes have
 			// released their images just above.
 			File.Delete(System.IO.Path.Combine(sciezka_okna, this.temp_pic_name));
