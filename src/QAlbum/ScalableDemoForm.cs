@@ -164,7 +164,7 @@ namespace QAlbum
 			blokuj_opcje();
 
 			// Program settings are read before being applied; with no settings file the fields
-			// keep their defaults, giving a slide interval of 0.
+			// keep their defaults, giving a slide interval of 3 s.
 			wczytaj_XML_OPCJE();
 			zastosuj_XML_OPCJE();
 			
@@ -283,8 +283,8 @@ namespace QAlbum
 				n_plikow = this.pliki.Length;
 
 				string filter = "*.jpg;*.jpeg;*.png;*.gif;*.bmp;*.tif";
-				string[] token1 = filter.Split(';');
-				foreach(string filtr in token1)
+				string[] filtry = filter.Split(';');
+				foreach(string filtr in filtry)
 				{
 					pliki = Directory.GetFiles(pp, filtr);
 
@@ -305,7 +305,7 @@ namespace QAlbum
 				
 				// Positions are 1-based: the first sorted file is number 1, matching the "Plik n /
 				// total" status text and the wrap-around in the previous and next handlers.
-				int juz1 = 1;
+				int nr_pliku = 1;
 				foreach(string temp in lista_plikow)
 				{
 					// Matching is exact string comparison against the full path, so the current
@@ -313,9 +313,9 @@ namespace QAlbum
 					// GetFiles result; otherwise nr_plik_wyswietlany keeps its previous value.
 					if(this.plik_otwarty_ostatnio == temp)
 					{
-						nr_plik_wyswietlany = juz1;
+						nr_plik_wyswietlany = nr_pliku;
 					}
-					juz1 ++;
+					nr_pliku ++;
 				}
 			}
 			catch(Exception expp2)
@@ -1309,14 +1309,14 @@ namespace QAlbum
 			// If the index is not found in the list, wynik stays null and zaladuj_obraz reports an
 			// open error.
 			string wynik = null;
-			int juz1 = 1;
+			int nr_pliku = 1;
 			foreach(string temp in lista_plikow)
 			{
-				if(juz1 == nr_nast_plik)
+				if(nr_pliku == nr_nast_plik)
 				{
 					wynik = temp;
 				}
-				juz1 ++;
+				nr_pliku ++;
 			}
 			
 			this.zaladuj_obraz(wynik);
@@ -1337,14 +1337,14 @@ namespace QAlbum
 			}
 
 			string wynik = null;
-			int juz1 = 1;
+			int nr_pliku = 1;
 			foreach(string temp in lista_plikow)
 			{
-				if(juz1 == nr_nast_plik)
+				if(nr_pliku == nr_nast_plik)
 				{
 					wynik = temp;
 				}
-				juz1 ++;
+				nr_pliku ++;
 			}
 
 			// With repeat off, a running slideshow ends on reaching the last file instead of
