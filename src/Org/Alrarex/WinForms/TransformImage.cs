@@ -54,20 +54,16 @@ namespace Org.Alrarex.WinForms
                 obrazek.Height,
                 PixelFormat.Format24bppRgb);
 
-            PixelFormat pf = (obrazek.PixelFormat == PixelFormat.Format8bppIndexed) ?
-                PixelFormat.Format8bppIndexed :
-                PixelFormat.Format24bppRgb;
-
             BitmapData bitmapDataDst = img.LockBits(
                 new Rectangle(0, 0, obrazek.Width, obrazek.Height),
                 ImageLockMode.ReadWrite,
-                pf);
+                PixelFormat.Format24bppRgb);
 
 
             BitmapData bitmapDataSrc = obrazek.LockBits(
                 new Rectangle(0, 0, obrazek.Width, obrazek.Height),
                 ImageLockMode.ReadOnly,
-                pf);
+                PixelFormat.Format24bppRgb);
 
             unsafe
             {
